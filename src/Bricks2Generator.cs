@@ -1,0 +1,55 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Bricks2Generator : MonoBehaviour
+{
+    public Rigidbody orangeBrick;
+
+    public Rigidbody blueBrick;
+
+    public Rigidbody tempOrangeBrick;
+
+    public Rigidbody tempBlueBrick;
+
+    public Bricks2Generator()
+    {
+    }
+
+    public virtual void Start()
+    {
+        int j;
+        j = default(int);
+        j = 6;
+        for (; j > 0; j--)
+        {
+            for (int i = j; i <= 6; i++)
+            {
+                tempOrangeBrick = (Rigidbody)UnityEngine.Object.Instantiate((UnityEngine.Object)orangeBrick, new Vector3(-10 + i * 2, j, 5), Quaternion.identity);
+                ((Component)tempOrangeBrick).transform.parent = ((Component)this).transform;
+            }
+            for (int h = j; h <= 6; h++)
+            {
+                tempBlueBrick = (Rigidbody)UnityEngine.Object.Instantiate((UnityEngine.Object)blueBrick, new Vector3(-10 - h * 2 + 20, j, 5), Quaternion.identity);
+                ((Component)tempBlueBrick).transform.parent = ((Component)this).transform;
+            }
+        }
+        for (; j < 5; j++)
+        {
+            for (int g = 0; g <= 5; g++)
+            {
+                tempOrangeBrick = (Rigidbody)UnityEngine.Object.Instantiate((UnityEngine.Object)orangeBrick, new Vector3(-10 - g * 2 + 10, j, 5), Quaternion.identity);
+                ((Component)tempOrangeBrick).transform.parent = ((Component)this).transform;
+            }
+            for (int f = 0; f <= 5; f++)
+            {
+                tempBlueBrick = (Rigidbody)UnityEngine.Object.Instantiate((UnityEngine.Object)blueBrick, new Vector3(-10 + f * 2 + 10, j, 5), Quaternion.identity);
+                ((Component)tempBlueBrick).transform.parent = ((Component)this).transform;
+            }
+        }
+    }
+
+    public virtual void Update()
+    {
+    }
+}

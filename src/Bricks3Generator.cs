@@ -1,0 +1,58 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Bricks3Generator : MonoBehaviour
+{
+    public Rigidbody orangeBrick;
+
+    public Rigidbody blueBrick;
+
+    public Rigidbody tempOrangeBrick;
+
+    public Rigidbody tempBlueBrick;
+
+    public Bricks3Generator()
+    {
+    }
+
+    public virtual void Start()
+    {
+        int j;
+        j = default(int);
+        j = 7;
+        int h = default(int), i = default(int);
+        for (; j > 0; j--)
+        {
+            h = j;
+            for (; h <= 7; h++)
+            {
+                tempOrangeBrick = (Rigidbody)UnityEngine.Object.Instantiate((UnityEngine.Object)orangeBrick, new Vector3(-5 + h * 2, j - 1, 5), Quaternion.identity);
+                ((Component)tempOrangeBrick).transform.parent = ((Component)this).transform;
+            }
+            i = j;
+            for (; i <= 7; i++)
+            {
+                tempBlueBrick = (Rigidbody)UnityEngine.Object.Instantiate((UnityEngine.Object)blueBrick, new Vector3(-5 - i * 2 + 10, j - 1, 5), Quaternion.identity);
+                ((Component)tempBlueBrick).transform.parent = ((Component)this).transform;
+            }
+        }
+        for (; j < 7; j++)
+        {
+            for (int g = 0; g <= 7; g++)
+            {
+                tempOrangeBrick = (Rigidbody)UnityEngine.Object.Instantiate((UnityEngine.Object)orangeBrick, new Vector3(-5 + h * 2, j - 1, 5), Quaternion.identity);
+                ((Component)tempOrangeBrick).transform.parent = ((Component)this).transform;
+            }
+            for (int f = 0; f <= 7; f++)
+            {
+                tempBlueBrick = (Rigidbody)UnityEngine.Object.Instantiate((UnityEngine.Object)blueBrick, new Vector3(-5 - i * 2 + 10, j - 1, 5), Quaternion.identity);
+                ((Component)tempBlueBrick).transform.parent = ((Component)this).transform;
+            }
+        }
+    }
+
+    public virtual void Update()
+    {
+    }
+}

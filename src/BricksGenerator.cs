@@ -1,0 +1,46 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class BricksGenerator : MonoBehaviour
+{
+    public Rigidbody orangeBrick;
+
+    public Rigidbody blueBrick;
+
+    public Rigidbody tempOrangeBrick;
+
+    public Rigidbody tempBlueBrick;
+
+    public BricksGenerator()
+    {
+    }
+
+    public virtual void Start()
+    {
+        int j;
+        j = default(int);
+        j = 5;
+        int h, i;
+        for (; j > 0; j--)
+        {
+            h = j;
+            for (; h <= 5; h++)
+            {
+                tempOrangeBrick = (Rigidbody)UnityEngine.Object.Instantiate((UnityEngine.Object)orangeBrick, new Vector3(-5 + h * 2, j + 1, 5), Quaternion.identity);
+                ((Component)tempOrangeBrick).transform.parent = ((Component)this).transform;
+            }
+            for (i = j; i <= 5; i++)
+            {
+                tempBlueBrick = (Rigidbody)UnityEngine.Object.Instantiate((UnityEngine.Object)blueBrick, new Vector3(-5 - i * 2 + 10, j + 1, 5), Quaternion.identity);
+                ((Component)tempBlueBrick).transform.parent = ((Component)this).transform;
+            }
+        }
+        BallController ball = (BallController)UnityEngine.GameObject.FindGameObjectWithTag("Ball").GetComponent(typeof(BallController));
+        ball.sayHello();
+    }
+
+    public virtual void Update()
+    {
+    }
+}
