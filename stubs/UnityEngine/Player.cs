@@ -159,16 +159,11 @@ namespace UnityEngine
         public KeyCode keyCode;
     }
 
+    // nothing is laid out: where the GUI draws is not kept
     public struct Rect
     {
-        public float x, y, width, height;
-
         public Rect(float x, float y, float width, float height)
         {
-            this.x = x;
-            this.y = y;
-            this.width = width;
-            this.height = height;
         }
     }
 
