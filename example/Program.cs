@@ -73,29 +73,14 @@ public static class Program
         ball.AddComponent<Rigidbody>();
         ball.AddComponent<Renderer>();
         GameObject bricks = Object("Untagged", 0, 0);
-        Rigidbody orange = Prefab("OrangeBrick");
-        Rigidbody blue = Prefab("BlueBrick");
-        if (number == 1)
-        {
-            paddle.AddComponent<PaddleController>().paddleSpeed = Speed;
-            BricksGenerator generator = bricks.AddComponent<BricksGenerator>();
-            generator.orangeBrick = orange;
-            generator.blueBrick = blue;
-        }
-        else if (number == 2)
-        {
-            paddle.AddComponent<Paddle2Controller>().paddleSpeed = Speed;
-            Bricks2Generator generator = bricks.AddComponent<Bricks2Generator>();
-            generator.orangeBrick = orange;
-            generator.blueBrick = blue;
-        }
-        else
-        {
-            paddle.AddComponent<Paddle3Controller>().paddleSpeed = Speed;
-            Bricks3Generator generator = bricks.AddComponent<Bricks3Generator>();
-            generator.orangeBrick = orange;
-            generator.blueBrick = blue;
-        }
+        // each level has its own paddle and generator classes, with the same fields
+        dynamic paddleScript = number == 1 ? paddle.AddComponent<PaddleController>()
+            : number == 2 ? (MonoBehaviour)paddle.AddComponent<Paddle2Controller>() : paddle.AddComponent<Paddle3Controller>();
+        paddleScript.paddleSpeed = Speed;
+        dynamic generator = number == 1 ? bricks.AddComponent<BricksGenerator>()
+            : number == 2 ? (MonoBehaviour)bricks.AddComponent<Bricks2Generator>() : bricks.AddComponent<Bricks3Generator>();
+        generator.orangeBrick = Prefab("OrangeBrick");
+        generator.blueBrick = Prefab("BlueBrick");
         GameObject walls = Object("Untagged", 0, 0);
         WallController wallController = walls.AddComponent<WallController>();
         wallController.arrayMaterials = new[] { new Material("wall 0"), new Material("wall 1") };

@@ -10,15 +10,11 @@ namespace UnityEngine
 {
     public class Object
     {
-        // copies the original's object, with its components and children, into the scene at that position
+        // copies the original's object, with its components, into the scene at that position; returns the copy's matching component
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
-            GameObject source = original as GameObject ?? ((Component)original).gameObject;
+            GameObject source = ((Component)original).gameObject;
             GameObject copy = source.Copy(position, rotation);
-            if (original is GameObject)
-            {
-                return copy;
-            }
             return copy.components[source.components.IndexOf((Component)original)];
         }
 
@@ -92,11 +88,6 @@ namespace UnityEngine
                 clone.gameObject = copy;
                 copy.components.Add(clone);
             }
-            foreach (Transform child in transform.children)
-            {
-                Vector3 offset = child.position - transform.position;
-                child.gameObject.Copy(position + offset, child.rotation).transform.parent = copy.transform;
-            }
             return copy;
         }
 
@@ -104,10 +95,6 @@ namespace UnityEngine
         {
             scene.Remove(this);
             transform.parent = null;
-            foreach (Transform child in transform.children.ToList())
-            {
-                child.gameObject.Remove();
-            }
         }
     }
 
@@ -145,7 +132,7 @@ namespace UnityEngine
     {
         public Vector3 position;
 
-        public Quaternion rotation = Quaternion.identity;
+        public Quaternion rotation;
 
         internal readonly List<Transform> children = new List<Transform>();
 
@@ -255,11 +242,7 @@ namespace UnityEngine
 
         public static Camera main
         {
-            get
-            {
-                GameObject camera = GameObject.FindGameObjectWithTag("MainCamera");
-                return camera == null ? null : (Camera)camera.GetComponent(typeof(Camera));
-            }
+            get { return (Camera)GameObject.FindGameObjectWithTag("MainCamera").GetComponent(typeof(Camera)); }
         }
 
         public Vector3 WorldToScreenPoint(Vector3 position)
