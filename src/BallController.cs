@@ -9,6 +9,7 @@ public class BallController : MonoBehaviour
 	public float LeftMargin;
 	public float RightMargin;
 	public bool touchedWithPaddle;
+	public bool spaceHeld;
 	public int ScoreCounter;
 
 	public Material[] materials;
@@ -160,12 +161,14 @@ public class BallController : MonoBehaviour
 		if (Input.GetKey(("space")))						//drzanje dugmeta "space" - povecanje sile
 		{	
 			amountOfForce = amountOfForce + Time.deltaTime;
+			spaceHeld = true;
 		}
 		
-		else if(Input.GetKeyUp("space"))					//ispustanje dugmeta "space" - 600x veca sila pucanja
+		else if(spaceHeld)									//ispustanje dugmeta "space" - 600x veca sila pucanja
 		{													// i omogucavanje da lopta ispusti iz kontrole(touchedWithPaddle)
 			rigidbody.AddRelativeForce(0,amountOfForce*600,0);
 			touchedWithPaddle = false;
+			spaceHeld = false;
 		}
 
 

@@ -127,6 +127,10 @@ public class GameTests
         ClearBricks();
         Assert.Equal(84, Count("OrangeBrick"));
         Assert.Equal(84, Count("BlueBrick"));
+        foreach (string tag in new[] { "OrangeBrick", "BlueBrick" })
+        {
+            Assert.Equal(8, GameObject.scene.Where(o => o.tag == tag && o.transform.position.y == -1).Select(o => o.transform.position.x).Distinct().Count());
+        }
         ClearBricks();
         Assert.Contains("Cy: 450", GUI.drawn);
     }
@@ -143,6 +147,11 @@ public class GameTests
         Assert.Equal((2 + 3 * Time.deltaTime) * 600, ((Rigidbody)ball.GetComponent(typeof(Rigidbody))).force.y, 2);
         Play("left");
         Assert.Equal(12, ball.transform.position.x);
+        // released in a frame without a physics step: the next step launches
+        Play("space");
+        Application.RunFrame(false);
+        Play("");
+        Assert.Equal((4 + 4 * Time.deltaTime) * 600, ((Rigidbody)ball.GetComponent(typeof(Rigidbody))).force.y, 2);
         Play("hit Player");
         Assert.Equal("paddle 3", Find("Player").renderer.material.name);
         Play("hit Player");

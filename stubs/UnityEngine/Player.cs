@@ -58,7 +58,8 @@ namespace UnityEngine
             return GameObject.scene.Contains(script.gameObject);
         }
 
-        public static void RunFrame()
+        // a render frame; Unity runs no physics step (FixedUpdate) in it when frames come faster than steps
+        public static void RunFrame(bool physicsStep = true)
         {
             inFrame = true;
             GUI.drawn.Clear();
@@ -70,7 +71,7 @@ namespace UnityEngine
                     script.Call("Start");
                 }
             }
-            foreach (string message in new[] { "FixedUpdate", "Update", "OnGUI" })
+            foreach (string message in new[] { "FixedUpdate", "Update", "OnGUI" }.Skip(physicsStep ? 0 : 1))
             {
                 foreach (MonoBehaviour script in scripts.Where(Live))
                 {
@@ -120,16 +121,9 @@ namespace UnityEngine
 
         public static readonly HashSet<string> held = new HashSet<string>();
 
-        private static readonly HashSet<string> heldBefore = new HashSet<string>();
-
         public static bool GetKey(string name)
         {
             return held.Contains(name);
-        }
-
-        public static bool GetKeyUp(string name)
-        {
-            return heldBefore.Contains(name) && !held.Contains(name);
         }
 
         public static float GetAxis(string axisName)
@@ -139,8 +133,6 @@ namespace UnityEngine
 
         internal static void EndFrame()
         {
-            heldBefore.Clear();
-            heldBefore.UnionWith(held);
             held.Clear();
             horizontal = 0;
         }
