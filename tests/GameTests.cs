@@ -140,18 +140,19 @@ public class GameTests
     {
         StartGame("Ann");
         GameObject ball = Find("Ball");
+        Rigidbody body = (Rigidbody)ball.GetComponent(typeof(Rigidbody));
         Play(Repeat("right", 15));
         Assert.Equal(12, ball.transform.position.x);
         Assert.Equal("ball low", ball.renderer.material.name);
         Play("space", "space", "space", "");
-        Assert.Equal((2 + 3 * Time.deltaTime) * 600, ((Rigidbody)ball.GetComponent(typeof(Rigidbody))).force.y, 2);
+        Assert.Equal((2 + 3 * Time.deltaTime) * 600, body.force.y, 2);
         Play("left");
         Assert.Equal(12, ball.transform.position.x);
         // released in a frame without a physics step: the next step launches
         Play("space");
         Application.RunFrame(false);
         Play("");
-        Assert.Equal((4 + 4 * Time.deltaTime) * 600, ((Rigidbody)ball.GetComponent(typeof(Rigidbody))).force.y, 2);
+        Assert.Equal((4 + 4 * Time.deltaTime) * 600, body.force.y, 2);
         Play("hit Player");
         Assert.Equal("paddle 3", Find("Player").renderer.material.name);
         Play("hit Player");
