@@ -25,26 +25,26 @@ public class Bricks2Generator : MonoBehaviour
         {
             for (int i = j; i <= 6; i++)
             {
-                tempOrangeBrick = (Rigidbody)UnityEngine.Object.Instantiate((UnityEngine.Object)orangeBrick, new Vector3(-10 + i * 2, j, 5), Quaternion.identity);
-                ((Component)tempOrangeBrick).transform.parent = ((Component)this).transform;
+                tempOrangeBrick = (Rigidbody)Instantiate(orangeBrick, new Vector3(-10 + i * 2, j, 5), Quaternion.identity);
+                tempOrangeBrick.transform.parent = transform;
             }
             for (int h = j; h <= 6; h++)
             {
-                tempBlueBrick = (Rigidbody)UnityEngine.Object.Instantiate((UnityEngine.Object)blueBrick, new Vector3(-10 - h * 2 + 20, j, 5), Quaternion.identity);
-                ((Component)tempBlueBrick).transform.parent = ((Component)this).transform;
+                tempBlueBrick = (Rigidbody)Instantiate(blueBrick, new Vector3(-10 - h * 2 + 20, j, 5), Quaternion.identity);
+                tempBlueBrick.transform.parent = transform;
             }
         }
         for (; j < 5; j++)
         {
             for (int g = 0; g <= 5; g++)
             {
-                tempOrangeBrick = (Rigidbody)UnityEngine.Object.Instantiate((UnityEngine.Object)orangeBrick, new Vector3(-10 - g * 2 + 10, j, 5), Quaternion.identity);
-                ((Component)tempOrangeBrick).transform.parent = ((Component)this).transform;
+                tempOrangeBrick = (Rigidbody)Instantiate(orangeBrick, new Vector3(-10 - g * 2 + 10, j, 5), Quaternion.identity);
+                tempOrangeBrick.transform.parent = transform;
             }
             for (int f = 0; f <= 5; f++)
             {
-                tempBlueBrick = (Rigidbody)UnityEngine.Object.Instantiate((UnityEngine.Object)blueBrick, new Vector3(-10 + f * 2 + 10, j, 5), Quaternion.identity);
-                ((Component)tempBlueBrick).transform.parent = ((Component)this).transform;
+                tempBlueBrick = (Rigidbody)Instantiate(blueBrick, new Vector3(-10 + f * 2 + 10, j, 5), Quaternion.identity);
+                tempBlueBrick.transform.parent = transform;
             }
         }
     }

@@ -27,27 +27,27 @@ public class Bricks3Generator : MonoBehaviour
             h = j;
             for (; h <= 7; h++)
             {
-                tempOrangeBrick = (Rigidbody)UnityEngine.Object.Instantiate((UnityEngine.Object)orangeBrick, new Vector3(-5 + h * 2, j - 1, 5), Quaternion.identity);
-                ((Component)tempOrangeBrick).transform.parent = ((Component)this).transform;
+                tempOrangeBrick = (Rigidbody)Instantiate(orangeBrick, new Vector3(-5 + h * 2, j - 1, 5), Quaternion.identity);
+                tempOrangeBrick.transform.parent = transform;
             }
             i = j;
             for (; i <= 7; i++)
             {
-                tempBlueBrick = (Rigidbody)UnityEngine.Object.Instantiate((UnityEngine.Object)blueBrick, new Vector3(-5 - i * 2 + 10, j - 1, 5), Quaternion.identity);
-                ((Component)tempBlueBrick).transform.parent = ((Component)this).transform;
+                tempBlueBrick = (Rigidbody)Instantiate(blueBrick, new Vector3(-5 - i * 2 + 10, j - 1, 5), Quaternion.identity);
+                tempBlueBrick.transform.parent = transform;
             }
         }
         for (; j < 7; j++)
         {
             for (int g = 0; g <= 7; g++)
             {
-                tempOrangeBrick = (Rigidbody)UnityEngine.Object.Instantiate((UnityEngine.Object)orangeBrick, new Vector3(-5 + g * 2, j - 1, 5), Quaternion.identity);
-                ((Component)tempOrangeBrick).transform.parent = ((Component)this).transform;
+                tempOrangeBrick = (Rigidbody)Instantiate(orangeBrick, new Vector3(-5 + g * 2, j - 1, 5), Quaternion.identity);
+                tempOrangeBrick.transform.parent = transform;
             }
             for (int f = 0; f <= 7; f++)
             {
-                tempBlueBrick = (Rigidbody)UnityEngine.Object.Instantiate((UnityEngine.Object)blueBrick, new Vector3(-5 - f * 2 + 10, j - 1, 5), Quaternion.identity);
-                ((Component)tempBlueBrick).transform.parent = ((Component)this).transform;
+                tempBlueBrick = (Rigidbody)Instantiate(blueBrick, new Vector3(-5 - f * 2 + 10, j - 1, 5), Quaternion.identity);
+                tempBlueBrick.transform.parent = transform;
             }
         }
     }

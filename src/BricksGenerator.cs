@@ -27,13 +27,13 @@ public class BricksGenerator : MonoBehaviour
             h = j;
             for (; h <= 5; h++)
             {
-                tempOrangeBrick = (Rigidbody)UnityEngine.Object.Instantiate((UnityEngine.Object)orangeBrick, new Vector3(-5 + h * 2, j + 1, 5), Quaternion.identity);
-                ((Component)tempOrangeBrick).transform.parent = ((Component)this).transform;
+                tempOrangeBrick = (Rigidbody)Instantiate(orangeBrick, new Vector3(-5 + h * 2, j + 1, 5), Quaternion.identity);
+                tempOrangeBrick.transform.parent = transform;
             }
             for (i = j; i <= 5; i++)
             {
-                tempBlueBrick = (Rigidbody)UnityEngine.Object.Instantiate((UnityEngine.Object)blueBrick, new Vector3(-5 - i * 2 + 10, j + 1, 5), Quaternion.identity);
-                ((Component)tempBlueBrick).transform.parent = ((Component)this).transform;
+                tempBlueBrick = (Rigidbody)Instantiate(blueBrick, new Vector3(-5 - i * 2 + 10, j + 1, 5), Quaternion.identity);
+                tempBlueBrick.transform.parent = transform;
             }
         }
         BallController ball = (BallController)UnityEngine.GameObject.FindGameObjectWithTag("Ball").GetComponent(typeof(BallController));

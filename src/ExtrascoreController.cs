@@ -26,6 +26,6 @@ public class ExtrascoreController : MonoBehaviour
 
     public virtual void OnBecameInvisible()
     {
-        UnityEngine.Object.Destroy((UnityEngine.Object)((Component)this).gameObject);
+        Destroy(gameObject);
     }
 }
