@@ -43,26 +43,22 @@ public class Paddle2Controller : MonoBehaviour
         float amtToMove;
         amtToMove = default(float);
         amtToMove = paddleSpeed * Input.GetAxis("Horizontal") * Time.deltaTime;
-        ((Component)this).transform.Translate(Vector3.right * amtToMove);
-        if (!(((Component)this).transform.position.x >= -9))
+        transform.Translate(Vector3.right * amtToMove);
+        if (!(transform.position.x >= -9))
         {
             int minX;
             minX = -9;
-            position = ((Component)this).transform.position;
-            float clampedX;
-            position.x = clampedX = minX;
-            Vector3 clampedPosition;
-            ((Component)this).transform.position = clampedPosition = position;
+            position = transform.position;
+            position.x = minX;
+            transform.position = position;
         }
-        if (!(((Component)this).transform.position.x <= 9))
+        if (!(transform.position.x <= 9))
         {
             int maxX;
             maxX = 9;
-            position = ((Component)this).transform.position;
-            float clampedX;
-            position.x = clampedX = maxX;
-            Vector3 clampedPosition;
-            ((Component)this).transform.position = clampedPosition = position;
+            position = transform.position;
+            position.x = maxX;
+            transform.position = position;
         }
         if (playerLife == 0)
         {
