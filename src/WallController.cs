@@ -10,7 +10,7 @@ public class WallController : UnityEngine.MonoBehaviour
 	
 	public virtual void Start()
 	{
-		this.InvokeRepeating("WallChangingColor", (float) 0, (float) this.delay);
+		this.InvokeRepeating("WallChangingColor", 0, this.delay);
 	}
 	
 	public virtual void Update()
@@ -20,15 +20,10 @@ public class WallController : UnityEngine.MonoBehaviour
 	
 	public virtual void WallChangingColor()
 	{
-		int iNDEXColor = UnityEngine.Random.Range(0, 2);
+		int indexColor = UnityEngine.Random.Range(0, 2);
+		foreach (UnityEngine.Transform oCube in this.transform)
 		{
-			System.Collections.IEnumerator enumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(((UnityEngine.Component) this).transform);
-			while (enumerator.MoveNext())
-			{
-				UnityEngine.Transform oCube = ((UnityEngine.Transform) enumerator.Current);
-				int currentIndex = (int) ((int) (UnityEngine.Time.time / this.timeInBetween) % (int) ((System.Array) this.arrayMaterials).Length);
-				((UnityEngine.Component) oCube).renderer.material = this.arrayMaterials[iNDEXColor];
-			}
+			oCube.renderer.material = this.arrayMaterials[indexColor];
 		}
 	}
 	
