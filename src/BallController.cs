@@ -42,11 +42,11 @@ public class BallController : MonoBehaviour
 
 		if(transform.position.x > 12)
 		{
-			float posY = 12;
+			float posX = 12;
 
-			Vector3 tmpY = transform.position;
-			tmpY.x = posY;
-			transform.position = tmpY;
+			Vector3 tmpX = transform.position;
+			tmpX.x = posX;
+			transform.position = tmpX;
 		}
 	}
 
@@ -92,8 +92,7 @@ public class BallController : MonoBehaviour
 			Paddle2Controller.score += 2;
 			Paddle3Controller.score += 2;
 
-			Rigidbody life = null;
-			life = Instantiate(extraLife, transform.position, transform.rotation) as Rigidbody;
+			Rigidbody life = Instantiate(extraLife, transform.position, transform.rotation) as Rigidbody;
 
 			int randomX = Random.Range(-14, 12);
 
@@ -156,8 +155,6 @@ public class BallController : MonoBehaviour
 
 	public void FixedUpdate()
 	{
-		bool pomeri = true;
-
 		if (Input.GetKey(("space")))						//drzanje dugmeta "space" - povecanje sile
 		{	
 			amountOfForce = amountOfForce + Time.deltaTime;
@@ -177,7 +174,7 @@ public class BallController : MonoBehaviour
 		}							//sila pucanja -- 2 -- standardno
 
 
-		if (touchedWithPaddle == pomeri) {					//ako je lopta dodirnuta od strane lopatice dozvoli kretanje lopte
+		if (touchedWithPaddle) {						//ako je lopta dodirnuta od strane lopatice dozvoli kretanje lopte
 
 			LeftMargin = Camera.main.ScreenToWorldPoint(new Vector3(20, 0, 0)).x;
 						 		
