@@ -19,7 +19,6 @@ public class Bricks2Generator : MonoBehaviour
     public virtual void Start()
     {
         int j;
-        j = default(int);
         j = 6;
         for (; j > 0; j--)
         {

@@ -19,9 +19,8 @@ public class Bricks3Generator : MonoBehaviour
     public virtual void Start()
     {
         int j;
-        j = default(int);
         j = 7;
-        int h = default(int), i = default(int);
+        int h, i;
         for (; j > 0; j--)
         {
             h = j;

@@ -19,7 +19,6 @@ public class BricksGenerator : MonoBehaviour
     public virtual void Start()
     {
         int j;
-        j = default(int);
         j = 5;
         int h, i;
         for (; j > 0; j--)

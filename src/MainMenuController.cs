@@ -59,9 +59,7 @@ public class MainMenuController : MonoBehaviour
     {
         GUI.skin = theme;
         float x;
-        x = default(float);
         float y;
-        y = default(float);
         x = UnityEngine.Camera.main.WorldToScreenPoint(new Vector3(0, 0, 0)).x;
         y = UnityEngine.Camera.main.WorldToScreenPoint(new Vector3(0, 0, 0)).y;
         GUI.Label(new Rect(0, y + 30, 600, 50), "Welcome To Brick Breaker " + textboxStartString);

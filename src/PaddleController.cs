@@ -41,7 +41,6 @@ public class PaddleController : MonoBehaviour
         BallController ball = (BallController)UnityEngine.GameObject.FindGameObjectWithTag("Ball").GetComponent(typeof(BallController));
         ball.screenBorder();
         float amtToMove;
-        amtToMove = default(float);
         amtToMove = paddleSpeed * Input.GetAxis("Horizontal") * Time.deltaTime;
         transform.Translate(Vector3.right * amtToMove);
         if (!(transform.position.x >= -9))
